@@ -340,10 +340,6 @@ namespace Data
 			childColumn = database.Tables[StringTable.Get(487)].Columns[StringTable.Get(525)];
 			relation = new DataRelation(StringTable.Get(1283), parentColumn, childColumn);
 			database.Tables[StringTable.Get(487)].ParentRelations.Add(relation);
-			resultsGrid.DataSource = mainTable;
-			resultsGrid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
-			// The first column is bound but hidden in the grid.
-			resultsGrid.Columns[0].Visible = false;
 			int rowNumber = 0;
 			lineCount = 0;
 			blockCount = 0;
@@ -457,6 +453,13 @@ namespace Data
 					openBlockCount++;
 				}
 			}
+			streamReader.Close();
+			// The grid is bound to the filled table: Mono's DataGridView drops the first row added
+			// to an empty bound table while its new-row placeholder is shown.
+			resultsGrid.DataSource = mainTable;
+			resultsGrid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+			// The first column is bound but hidden in the grid.
+			resultsGrid.Columns[0].Visible = false;
 			// One coordinate line switches on mapping for the whole file, and CreateMapItems and
 			// the centre point then read latitude and longitude from every row, so every record
 			// must carry one.
