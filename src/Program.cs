@@ -12,7 +12,15 @@ namespace Data
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new MainForm());
+			try
+			{
+				Application.Run(new MainForm());
+			}
+			catch (ObjectDisposedException)
+			{
+				// When MainForm_Load closes the window (the licence refusal answered Yes), Mono's
+				// Application.Run goes on to show the disposed form; the program has ended.
+			}
 		}
 #endregion
 	}
