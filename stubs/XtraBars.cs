@@ -13,12 +13,6 @@ namespace DevExpress.XtraBars
 
 	public class ItemClickEventArgs : EventArgs
 	{
-		public ItemClickEventArgs(BarItem item)
-		{
-			Item = item;
-		}
-
-		public BarItem Item { get; private set; }
 	}
 
 	public class ItemImageOptions
@@ -35,7 +29,7 @@ namespace DevExpress.XtraBars
 
 		public BarItem()
 		{
-			Button.Click += delegate { if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this)); };
+			Button.Click += delegate { if (ItemClick != null) ItemClick(this, new ItemClickEventArgs()); };
 		}
 
 		public event ItemClickEventHandler ItemClick;
