@@ -263,8 +263,9 @@ namespace Data
 						LoadData(openFileDialog.FileName, false);
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message);
 				}
 			}
 		}
@@ -345,115 +346,120 @@ namespace Data
 			blockCount = 0;
 			openBlockCount = 0;
 			string line;
-			while ((line = streamReader.ReadLine()) != null)
+			try
 			{
-				lineCount++;
-				if (line.StartsWith(StringTable.Get(1515)))
+				while ((line = streamReader.ReadLine()) != null)
 				{
-					string[] parts = line.Split(fieldSeparators);
-					intervalEdit.Text = parts[1];
-				}
-				if (line.StartsWith(StringTable.Get(1538)))
-				{
-					string[] parts = line.Split(fieldSeparators);
-					locationEdit.Text = parts[1];
-				}
-				if (line.StartsWith(StringTable.Get(1567)))
-				{
-					string[] parts = line.Split(fieldSeparators);
-					redEdit.Text = parts[1];
-				}
-				if (line.StartsWith(StringTable.Get(1515)))
-				{
-					string[] parts = line.Split(fieldSeparators);
-					blueEdit.Text = parts[1];
-				}
-				if (line.StartsWith(StringTable.Get(1590)))
-				{
-					string[] parts = line.Split(fieldSeparators);
-					string dateText = parts[1];
-					dateCulture = new CultureInfo(StringTable.Get(1621));
-					// ParseExact uses a fixed culture and format and throws FormatException when
-					// the header date does not match them.
-					DateTime dateTime = DateTime.ParseExact(dateText, StringTable.Get(1632), dateCulture);
-					dateEdit.Text = dateTime.ToString(StringTable.Get(1649));
-					dateEdit.Text = parts[1];
-				}
-				if (line.StartsWith(StringTable.Get(1670)))
-				{
-					string[] parts = line.Split(fieldSeparators);
-					toleranceEdit.Text = parts[1];
-				}
-				if (line.Equals(StringTable.Get(1691)))
-				{
-					// Record numbers are 1-based and follow the row count, so the third record
-					// gets 3. The same number goes into two columns, and pointNumbers grows in
-					// step with mainTable, which CreateMapItems relies on.
-					rowNumber = mainTable.Rows.Count + 1;
-					DataRow dataRow = mainTable.NewRow();
-					dataRow[StringTable.Get(525)] = rowNumber;
-					dataRow[StringTable.Get(565)] = rowNumber;
-					mainTable.Rows.Add(dataRow);
-					// Convert.ToInt16 throws once a record number passes 32767.
-					pointNumbers.Add(Convert.ToInt16(rowNumber));
-				}
-				if (line.StartsWith(StringTable.Get(1696)))
-				{
-					string[] parts = line.Split(fieldSeparators);
-					// A record-field line writes into the row opened by the latest record line
-					// (index rowNumber - 1), so it must come after at least one record line.
-					mainTable.Rows[rowNumber - 1][StringTable.Get(576)] = parts[1];
-				}
-				if (line.StartsWith(StringTable.Get(620)))
-				{
-					string[] parts = line.Split(fieldSeparators);
-					mainTable.Rows[rowNumber - 1][StringTable.Get(620)] = parts[1];
-				}
-				if (line.StartsWith(StringTable.Get(1719)))
-				{
-					hasCoordinates = 1;
-					string[] fields = line.Split(fieldSeparators);
-					string[] longitudeParts = fields[1].Split(valueSeparators);
-					// DmsToDecimal throws on a value its pattern rejects, which ends the load at
-					// this line.
-					mainTable.Rows[rowNumber - 1][StringTable.Get(791)] = Math.Round(Convert.ToDouble(DmsToDecimal(longitudeParts[1])), 6).ToString();
-					string[] latitudeParts = fields[2].Split(valueSeparators);
-					mainTable.Rows[rowNumber - 1][StringTable.Get(774)] = Math.Round(Convert.ToDouble(DmsToDecimal(latitudeParts[1])), 6).ToString();
-					string[] thirdParts = fields[3].Split(valueSeparators)[1].Split(partSeparators);
-					mainTable.Rows[rowNumber - 1][StringTable.Get(810)] = thirdParts[1];
-					string[] fourthParts = fields[4].Split(valueSeparators);
-					mainTable.Rows[rowNumber - 1][StringTable.Get(834)] = fourthParts[1];
-					string[] fifthParts = fields[5].Split(valueSeparators);
-					mainTable.Rows[rowNumber - 1][StringTable.Get(827)] = fifthParts[1];
-					string[] sixthParts = fields[6].Split(valueSeparators);
-					mainTable.Rows[rowNumber - 1][StringTable.Get(855)] = StringTable.Get(1752) + sixthParts[1];
-				}
-				if (line.StartsWith(StringTable.Get(1779)))
-				{
-					string[] parts = line.Split(partSeparators);
-					mainTable.Rows[rowNumber - 1][StringTable.Get(765)] = parts[6];
-				}
-				// Lines with this prefix are read only after a block-start line has been seen. The
-				// counter never goes down, so every later line is eligible. Because the
-				// block-start test runs last, the opening line itself is never parsed as data
-				// here.
-				if (openBlockCount > 0)
-				{
-					if (line.StartsWith(StringTable.Get(1796)))
+					lineCount++;
+					if (line.StartsWith(StringTable.Get(1515)))
 					{
 						string[] parts = line.Split(fieldSeparators);
-						mainTable.Rows[rowNumber - 1][StringTable.Get(734)] = parts[12];
-						mainTable.Rows[rowNumber - 1][StringTable.Get(695)] = parts[13];
-						mainTable.Rows[rowNumber - 1][StringTable.Get(656)] = parts[14];
+						intervalEdit.Text = parts[1];
+					}
+					if (line.StartsWith(StringTable.Get(1538)))
+					{
+						string[] parts = line.Split(fieldSeparators);
+						locationEdit.Text = parts[1];
+					}
+					if (line.StartsWith(StringTable.Get(1567)))
+					{
+						string[] parts = line.Split(fieldSeparators);
+						redEdit.Text = parts[1];
+					}
+					if (line.StartsWith(StringTable.Get(1515)))
+					{
+						string[] parts = line.Split(fieldSeparators);
+						blueEdit.Text = parts[1];
+					}
+					if (line.StartsWith(StringTable.Get(1590)))
+					{
+						string[] parts = line.Split(fieldSeparators);
+						string dateText = parts[1];
+						dateCulture = new CultureInfo(StringTable.Get(1621));
+						// ParseExact uses a fixed culture and format and throws FormatException when
+						// the header date does not match them.
+						DateTime dateTime = DateTime.ParseExact(dateText, StringTable.Get(1632), dateCulture);
+						dateEdit.Text = dateTime.ToString(StringTable.Get(1649));
+					}
+					if (line.StartsWith(StringTable.Get(1670)))
+					{
+						string[] parts = line.Split(fieldSeparators);
+						toleranceEdit.Text = parts[1];
+					}
+					if (line.Equals(StringTable.Get(1691)))
+					{
+						// Record numbers are 1-based and follow the row count, so the third record
+						// gets 3. The same number goes into two columns, and pointNumbers grows in
+						// step with mainTable, which CreateMapItems relies on.
+						rowNumber = mainTable.Rows.Count + 1;
+						DataRow dataRow = mainTable.NewRow();
+						dataRow[StringTable.Get(525)] = rowNumber;
+						dataRow[StringTable.Get(565)] = rowNumber;
+						mainTable.Rows.Add(dataRow);
+						// Convert.ToInt16 throws once a record number passes 32767.
+						pointNumbers.Add(Convert.ToInt16(rowNumber));
+					}
+					if (line.StartsWith(StringTable.Get(1696)))
+					{
+						string[] parts = line.Split(fieldSeparators);
+						// A record-field line writes into the row opened by the latest record line
+						// (index rowNumber - 1), so it must come after at least one record line.
+						mainTable.Rows[rowNumber - 1][StringTable.Get(576)] = parts[1];
+					}
+					if (line.StartsWith(StringTable.Get(620)))
+					{
+						string[] parts = line.Split(fieldSeparators);
+						mainTable.Rows[rowNumber - 1][StringTable.Get(620)] = parts[1];
+					}
+					if (line.StartsWith(StringTable.Get(1719)))
+					{
+						hasCoordinates = 1;
+						string[] fields = line.Split(fieldSeparators);
+						string[] longitudeParts = fields[1].Split(valueSeparators);
+						// DmsToDecimal throws on a value its pattern rejects, which ends the load at
+						// this line.
+						mainTable.Rows[rowNumber - 1][StringTable.Get(791)] = Math.Round(Convert.ToDouble(DmsToDecimal(longitudeParts[1])), 6).ToString();
+						string[] latitudeParts = fields[2].Split(valueSeparators);
+						mainTable.Rows[rowNumber - 1][StringTable.Get(774)] = Math.Round(Convert.ToDouble(DmsToDecimal(latitudeParts[1])), 6).ToString();
+						string[] thirdParts = fields[3].Split(valueSeparators)[1].Split(partSeparators);
+						mainTable.Rows[rowNumber - 1][StringTable.Get(810)] = thirdParts[1];
+						string[] fourthParts = fields[4].Split(valueSeparators);
+						mainTable.Rows[rowNumber - 1][StringTable.Get(834)] = fourthParts[1];
+						string[] fifthParts = fields[5].Split(valueSeparators);
+						mainTable.Rows[rowNumber - 1][StringTable.Get(827)] = fifthParts[1];
+						string[] sixthParts = fields[6].Split(valueSeparators);
+						mainTable.Rows[rowNumber - 1][StringTable.Get(855)] = StringTable.Get(1752) + sixthParts[1];
+					}
+					if (line.StartsWith(StringTable.Get(1779)))
+					{
+						string[] parts = line.Split(partSeparators);
+						mainTable.Rows[rowNumber - 1][StringTable.Get(765)] = parts[6];
+					}
+					// Lines with this prefix are read only after a block-start line has been seen. The
+					// counter never goes down, so every later line is eligible. Because the
+					// block-start test runs last, the opening line itself is never parsed as data
+					// here.
+					if (openBlockCount > 0)
+					{
+						if (line.StartsWith(StringTable.Get(1796)))
+						{
+							string[] parts = line.Split(fieldSeparators);
+							mainTable.Rows[rowNumber - 1][StringTable.Get(734)] = parts[12];
+							mainTable.Rows[rowNumber - 1][StringTable.Get(695)] = parts[13];
+							mainTable.Rows[rowNumber - 1][StringTable.Get(656)] = parts[14];
+						}
+					}
+					if (line.StartsWith(StringTable.Get(895)))
+					{
+						blockCount++;
+						openBlockCount++;
 					}
 				}
-				if (line.StartsWith(StringTable.Get(895)))
-				{
-					blockCount++;
-					openBlockCount++;
-				}
 			}
-			streamReader.Close();
+			finally
+			{
+				streamReader.Close();
+			}
 			// The grid is bound to the filled table: Mono's DataGridView drops the first row added
 			// to an empty bound table while its new-row placeholder is shown.
 			resultsGrid.DataSource = mainTable;
@@ -583,15 +589,15 @@ namespace Data
 			bool deleteFailed = false;
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				// The existing file is deleted before writing. Only an IOException is handled
-				// here; any other failure to delete leaves this handler.
+				// The existing file is deleted before writing. Only an IOException or a denied
+				// access is handled here; any other failure to delete leaves this handler.
 				if (File.Exists(saveFileDialog.FileName))
 				{
 					try
 					{
 						File.Delete(saveFileDialog.FileName);
 					}
-					catch (IOException ex)
+					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 					{
 						deleteFailed = true;
 						MessageBox.Show(StringTable.Get(2097) + ex.Message);

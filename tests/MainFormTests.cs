@@ -124,12 +124,14 @@ namespace FWDReader.Tests
 		}
 
 		[Fact]
-		public void ARejectedCoordinateEndsTheLoadAtItsLine()
+		public void ARejectedCoordinateEndsTheLoadAtItsLineWithAMessageAndClosesTheFile()
 		{
 			MainForm form = Ui.Start();
-			Open(form, DataFile(Record("P1", "bad", Dms(40, 25, 1, "N"))));
+			string path = DataFile(Record("P1", "bad", Dms(40, 25, 1, "N")));
+			Ui.Answer(() => Ui.Call(form, "openFileButton_ItemClick"), Ui.PickFile(path), Ui.Press(DialogResult.OK));
 			Assert.Equal("Site", Ui.Get<TextEdit>(form, "locationEdit").Text);
 			Assert.Equal("", Ui.Get<TextEdit>(form, "toleranceEdit").Text);
+			new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 			form.Dispose();
 		}
 
