@@ -635,9 +635,9 @@ namespace Data
 						File.WriteAllLines(saveFileDialog.FileName, lines, Encoding.UTF8);
 						DialogResult dialogResult = MessageBox.Show(StringTable.Get(2199), StringTable.Get(2260));
 					}
-					catch (Exception ex2)
+					catch (Exception ex)
 					{
-						DialogResult dialogResult2 = MessageBox.Show(StringTable.Get(2269) + ex2.Message);
+						DialogResult dialogResult2 = MessageBox.Show(StringTable.Get(2269) + ex.Message);
 					}
 				}
 			}
@@ -831,16 +831,16 @@ namespace Data
 		{
 			// Callouts are labelled from 1, so row index 0 gets the suffix 1, matching the record
 			// numbers.
-			MapItem[] array = new MapItem[pointNumbers.Count];
-			for (int num = 0; num < pointNumbers.Count; num++)
+			MapItem[] mapItems = new MapItem[pointNumbers.Count];
+			for (int rowIndex = 0; rowIndex < pointNumbers.Count; rowIndex++)
 			{
-				array[num] = new MapCallout
+				mapItems[rowIndex] = new MapCallout
 				{
-					Text = StringTable.Get(7773) + (num + 1).ToString(),
-					Location = new GeoPoint(Convert.ToDouble(mainTable.Rows[num][StringTable.Get(774)]), Convert.ToDouble(mainTable.Rows[num][StringTable.Get(791)]))
+					Text = StringTable.Get(7773) + (rowIndex + 1).ToString(),
+					Location = new GeoPoint(Convert.ToDouble(mainTable.Rows[rowIndex][StringTable.Get(774)]), Convert.ToDouble(mainTable.Rows[rowIndex][StringTable.Get(791)]))
 				};
 			}
-			return array;
+			return mapItems;
 		}
 
 		[DebuggerNonUserCode]
