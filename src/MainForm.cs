@@ -230,7 +230,7 @@ namespace Data
 		[DebuggerStepThrough]
 		private void browseButton_Click(object sender, EventArgs e)
 		{
-			DialogResult dialogResult = new XtraFolderBrowserDialog
+			new XtraFolderBrowserDialog
 			{
 				SelectedPath = folderEdit.Text,
 				DialogStyle = DevExpress.Utils.CommonDialogs.FolderBrowserDialogStyle.Wide
@@ -418,9 +418,9 @@ namespace Data
 						string[] longitudeParts = fields[1].Split(valueSeparators);
 						// DmsToDecimal throws on a value its pattern rejects, which ends the load at
 						// this line.
-						mainTable.Rows[rowNumber - 1][StringTable.Get(791)] = Math.Round(Convert.ToDouble(DmsToDecimal(longitudeParts[1])), 6).ToString();
+						mainTable.Rows[rowNumber - 1][StringTable.Get(791)] = Math.Round(DmsToDecimal(longitudeParts[1]), 6).ToString();
 						string[] latitudeParts = fields[2].Split(valueSeparators);
-						mainTable.Rows[rowNumber - 1][StringTable.Get(774)] = Math.Round(Convert.ToDouble(DmsToDecimal(latitudeParts[1])), 6).ToString();
+						mainTable.Rows[rowNumber - 1][StringTable.Get(774)] = Math.Round(DmsToDecimal(latitudeParts[1]), 6).ToString();
 						string[] thirdParts = fields[3].Split(valueSeparators)[1].Split(partSeparators);
 						mainTable.Rows[rowNumber - 1][StringTable.Get(810)] = thirdParts[1];
 						string[] fourthParts = fields[4].Split(valueSeparators);
@@ -546,7 +546,7 @@ namespace Data
 		{
 			if (folderEdit.Text.Length == 0)
 			{
-				DialogResult dialogResult = MessageBox.Show(StringTable.Get(1946), StringTable.Get(2005), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(StringTable.Get(1946), StringTable.Get(2005), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			else if (fileNameEdit.Text.EndsWith(StringTable.Get(2024)) || fileNameEdit.Text.EndsWith(StringTable.Get(2031)))
 			{
@@ -615,7 +615,7 @@ namespace Data
 							// Every header and cell, including the last in a line, is followed by
 							// the separator, so each exported line ends with one. The hidden first
 							// column is exported too.
-							header = header + resultsGrid.Columns[column].HeaderText.ToString() + StringTable.Get(2196);
+							header = header + resultsGrid.Columns[column].HeaderText + StringTable.Get(2196);
 						}
 						lines[0] += header;
 						int rowIndex = 1;
@@ -633,11 +633,11 @@ namespace Data
 							rowIndex++;
 						}
 						File.WriteAllLines(saveFileDialog.FileName, lines, Encoding.UTF8);
-						DialogResult dialogResult = MessageBox.Show(StringTable.Get(2199), StringTable.Get(2260));
+						MessageBox.Show(StringTable.Get(2199), StringTable.Get(2260));
 					}
 					catch (Exception ex)
 					{
-						DialogResult dialogResult2 = MessageBox.Show(StringTable.Get(2269) + ex.Message);
+						MessageBox.Show(StringTable.Get(2269) + ex.Message);
 					}
 				}
 			}
@@ -822,7 +822,7 @@ namespace Data
 		private void optionsButton_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			OptionsForm optionsForm = new OptionsForm();
-			DialogResult dialogResult = optionsForm.ShowDialog();
+			optionsForm.ShowDialog();
 		}
 
 		[DebuggerNonUserCode]
