@@ -21,48 +21,48 @@ namespace Data {
                 this.TertiaryTable = new global::System.Data.DataTable(StringTable.Get(504));
             }
             {
-                global::System.Data.DataColumn parentColumn = this.PrimaryTable.Columns.Add(StringTable.Get(525), global::System.Type.GetType(StringTable.Get(540)));
-                global::System.Data.DataColumn childColumn = this.PrimaryTable.Columns.Add(StringTable.Get(565), global::System.Type.GetType(StringTable.Get(540)));
-                global::System.Data.DataColumn column0 = this.PrimaryTable.Columns.Add(StringTable.Get(576), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column1 = this.PrimaryTable.Columns.Add(StringTable.Get(620), global::System.Type.GetType(StringTable.Get(629)));
-                global::System.Data.DataColumn column2 = this.PrimaryTable.Columns.Add(StringTable.Get(656), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column3 = this.PrimaryTable.Columns.Add(StringTable.Get(695), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column4 = this.PrimaryTable.Columns.Add(StringTable.Get(734), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column5 = this.PrimaryTable.Columns.Add(StringTable.Get(765), global::System.Type.GetType(StringTable.Get(629)));
-                global::System.Data.DataColumn column6 = this.PrimaryTable.Columns.Add(StringTable.Get(774), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column7 = this.PrimaryTable.Columns.Add(StringTable.Get(791), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column8 = this.PrimaryTable.Columns.Add(StringTable.Get(810), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column9 = this.PrimaryTable.Columns.Add(StringTable.Get(827), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column10 = this.PrimaryTable.Columns.Add(StringTable.Get(834), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column11 = this.PrimaryTable.Columns.Add(StringTable.Get(855), global::System.Type.GetType(StringTable.Get(629)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(525), global::System.Type.GetType(StringTable.Get(540)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(565), global::System.Type.GetType(StringTable.Get(540)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(576), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(620), global::System.Type.GetType(StringTable.Get(629)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(656), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(695), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(734), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(765), global::System.Type.GetType(StringTable.Get(629)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(774), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(791), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(810), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(827), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(834), global::System.Type.GetType(StringTable.Get(593)));
+                this.PrimaryTable.Columns.Add(StringTable.Get(855), global::System.Type.GetType(StringTable.Get(629)));
                 this.Database.Tables.Add(this.PrimaryTable);
             }
             {
-                global::System.Data.DataColumn parentColumn = this.SecondaryTable.Columns.Add(StringTable.Get(882), global::System.Type.GetType(StringTable.Get(540)));
-                global::System.Data.DataColumn childColumn = this.SecondaryTable.Columns.Add(StringTable.Get(525), global::System.Type.GetType(StringTable.Get(540)));
-                global::System.Data.DataColumn column12 = this.SecondaryTable.Columns.Add(StringTable.Get(895), global::System.Type.GetType(StringTable.Get(540)));
-                global::System.Data.DataColumn column13 = this.SecondaryTable.Columns.Add(StringTable.Get(904), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column14 = this.SecondaryTable.Columns.Add(StringTable.Get(933), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column15 = this.SecondaryTable.Columns.Add(StringTable.Get(942), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column16 = this.SecondaryTable.Columns.Add(StringTable.Get(973), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column17 = this.SecondaryTable.Columns.Add(StringTable.Get(978), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column18 = this.SecondaryTable.Columns.Add(StringTable.Get(983), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column19 = this.SecondaryTable.Columns.Add(StringTable.Get(988), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column20 = this.SecondaryTable.Columns.Add(StringTable.Get(993), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column21 = this.SecondaryTable.Columns.Add(StringTable.Get(998), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column22 = this.SecondaryTable.Columns.Add(StringTable.Get(1003), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column23 = this.SecondaryTable.Columns.Add(StringTable.Get(1008), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column24 = this.SecondaryTable.Columns.Add(StringTable.Get(1013), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column25 = this.SecondaryTable.Columns.Add(StringTable.Get(1018), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column26 = this.SecondaryTable.Columns.Add(StringTable.Get(1025), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column27 = this.SecondaryTable.Columns.Add(StringTable.Get(1032), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column28 = this.SecondaryTable.Columns.Add(StringTable.Get(1039), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column29 = this.SecondaryTable.Columns.Add(StringTable.Get(1046), global::System.Type.GetType(StringTable.Get(593)));
-                global::System.Data.DataColumn column30 = this.SecondaryTable.Columns.Add(StringTable.Get(1053), global::System.Type.GetType(StringTable.Get(1072)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(882), global::System.Type.GetType(StringTable.Get(540)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(525), global::System.Type.GetType(StringTable.Get(540)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(895), global::System.Type.GetType(StringTable.Get(540)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(904), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(933), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(942), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(973), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(978), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(983), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(988), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(993), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(998), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1003), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1008), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1013), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1018), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1025), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1032), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1039), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1046), global::System.Type.GetType(StringTable.Get(593)));
+                this.SecondaryTable.Columns.Add(StringTable.Get(1053), global::System.Type.GetType(StringTable.Get(1072)));
                 this.Database.Tables.Add(this.SecondaryTable);
             }
             {
-                global::System.Data.DataColumn column31 = this.TertiaryTable.Columns.Add(StringTable.Get(1101), global::System.Type.GetType(StringTable.Get(593)));
+                this.TertiaryTable.Columns.Add(StringTable.Get(1101), global::System.Type.GetType(StringTable.Get(593)));
                 this.Database.Tables.Add(this.TertiaryTable);
             }
         }
